@@ -501,16 +501,18 @@ namespace Pririlor.Controls
                 _ImageToDrawRect = ImageHelper.SetAbsoluteLocation(_ImageToDrawRect, 
                     _Point);
 
-                //Ensure that the scroll values are valid, and then set them, 
-                //or, keep the current values as they are.
-                if (value.X >= _HScrollBar.Minimum)
+                //Set the scroll values only where the image is larger than the view port,
+                //or, keep the current values of a centred image as they are.
+                if (Math.Abs(_ImageToDrawRect.Width) > _ViewPort.Width)
                 {
                     // Setting Value raises ValueChanged, and that handler sets ViewPortLocation
                     // again. The recursion stops because the early return at the top of this
-                    // setter sees that the location is unchanged.
+                    // setter sees that the location is unchanged. A centred image never sets it:
+                    // Mono's scrollbar re-applies its own value after ValueChanged, and the two
+                    // would set each other back without end.
                     _HScrollBar.Value = value.X;
                 }
-                if (value.Y >= _VScrollBar.Minimum)
+                if (Math.Abs(_ImageToDrawRect.Height) > _ViewPort.Height)
                 {
                     _VScrollBar.Value = value.Y;
                 }

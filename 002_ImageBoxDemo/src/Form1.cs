@@ -40,13 +40,16 @@ namespace ImageBoxDemo
             // Each Tag holds the mode that the shared click handlers cast back, and that the
             // changed handlers compare against to set the check marks. Items without a Tag of the
             // matching enum type are skipped.
-            noZoomToolStripMenuItem.Tag = Pririlor.Controls.ImageZoomMode.UsingZoomRatio;
-            zoomIfLargerToolStripMenuItem.Tag = Pririlor.Controls.ImageZoomMode.UsingZoomRatioIfLarger;
+            noZoomToolStripMenuItem.Tag = Pririlor.Controls.ImageZoomMode.None;
+            zoomIfLargerToolStripMenuItem.Tag = Pririlor.Controls.ImageZoomMode.ZoomIfLarger;
             touchViewerFromInsideToolStripMenuItem.Tag = Pririlor.Controls.ImageZoomMode.TouchViewerFromInside;
-            touchViewerFromOutsideToolStripMenuItem.Tag = Pririlor.Controls.ImageZoomMode.TouchViewerFromOutside;
+            touchViewerFromOutsideToolStripMenuItem.Tag = Pririlor.Controls.ImageZoomMode.TocuhViewerFromOutside;
 
             keepAspectRatioToolStripMenuItem.Tag = Pririlor.Controls.ImageStretchMode.KeepAspectRatio;
-            stretchToViewerToolStripMenuItem.Tag = Pririlor.Controls.ImageStretchMode.StretchToViewer;
+            stretchToViewerToolStripMenuItem.Tag = Pririlor.Controls.ImageStretchMode.StretchToViewerRatio;
+
+            // Mono sizes a tool strip text box by its text, so the box keeps its designed width.
+            tstxtZoomRatio.TextBox.MinimumSize = tstxtZoomRatio.Size;
 
             tscbInterpolationMode.Items.AddRange(Enum.GetNames(typeof(System.Drawing.Drawing2D.InterpolationMode)));
             // Invalid is a member of both enums but cannot be assigned as a rendering setting, so
@@ -220,20 +223,20 @@ namespace ImageBoxDemo
         }
 
         /// <summary>
-        /// Remembers the mode that was active before switching to UsingZoomRatio, so the same
+        /// Remembers the mode that was active before switching to None, so the same
         /// button can restore it. Until the first switch it holds the enum's default value.
         /// </summary>
         Pririlor.Controls.ImageZoomMode _OldZoomMode;
         void tsbSwitchZoomMode_Click(object sender, EventArgs e)
         {
-            if (imageBox1.ZoomMode == Pririlor.Controls.ImageZoomMode.UsingZoomRatio)
+            if (imageBox1.ZoomMode == Pririlor.Controls.ImageZoomMode.None)
             {
                 imageBox1.ZoomMode = _OldZoomMode;
             }
             else
             {
                 _OldZoomMode = imageBox1.ZoomMode;
-                imageBox1.ZoomMode = Pririlor.Controls.ImageZoomMode.UsingZoomRatio;
+                imageBox1.ZoomMode = Pririlor.Controls.ImageZoomMode.None;
             }
         }
 
