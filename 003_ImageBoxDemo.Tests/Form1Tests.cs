@@ -147,6 +147,70 @@ namespace ImageBoxDemo.Tests
             Assert.Null(Box.Image);
             Assert.Equal("ImageBox demo", _Form.Text);
             Assert.Equal("No image", Status("tslImage"));
+            // A file of no supported kind is walked with every file of its folder, here two.
+            Assert.True(Get<ToolStripButton>("tsbFirst").Enabled ^ Get<ToolStripButton>("tsbLast").Enabled);
+        }
+
+        [Fact]
+        public void AMissingFileIsReportedAsNotFound()
+        {
+            string folder = Ui.Folder("a.png:10x10");
+            _Form = Ui.Show(null);
+
+            string message = Ui.Dialog(() => Drop(Path.Combine(folder, "gone.png")));
+
+            Assert.Contains("File:\n" + Path.Combine(folder, "gone.png") + "\nwas not found!", message);
+            Assert.Equal("ImageBox demo", _Form.Text);
+        }
+
+        [Fact]
+        public void TheZoomRatioAndZoomedSizeFollowEachNewImageAndStretch()
+        {
+            string folder = Ui.Folder("a.png:1600x1200");
+            _Form = Ui.Show(Path.Combine(folder, "a.png"));
+            Assert.Equal("0.4608333", Get<ToolStripTextBox>("tstxtZoomRatio").Text);
+            string small = Path.Combine(folder, "small.png");
+            new Bitmap(100, 50).Save(small);
+
+            Drop(small);
+            Assert.Equal("1", Get<ToolStripTextBox>("tstxtZoomRatio").Text);
+            Assert.Equal("Zoomed size {Width=100, Height=50}", Status("tslZoomedSize"));
+
+            Click("stretchToViewerToolStripMenuItem");
+            Assert.Equal("Zoomed size " + Box.ViewPortRectangle.Size, Status("tslZoomedSize"));
+        }
+
+        [Fact]
+        public void ExactFitsOfTheViewerEndWithTheImageAtTheViewersSize()
+        {
+            _Form = Ui.Show(Path.Combine(Ui.Folder("a.png:1200x900"), "a.png"));
+
+            Click("touchViewerFromOutsideToolStripMenuItem");
+            Size viewer = Box.ViewPortRectangle.Size;
+            Click("stretchToViewerToolStripMenuItem");
+
+            // Stretched to the view port beside the vertical scrollbar that touching from outside
+            // had shown, then shown at ratio 1 with no scrollbar left.
+            Assert.Equal(1f, Box.ZoomRatio);
+            Assert.Equal(viewer, Box.ImageRectangle.Size);
+            Assert.Equal(Box.ViewPortRectangle.Height, Box.ImageRectangle.Height);
+            Assert.DoesNotContain(Box.Controls.OfType<ScrollBar>(), b => b.Visible);
+        }
+
+        [Fact]
+        public void AZeroZoomRatioIsShownAndZoomedBackFrom()
+        {
+            _Form = Ui.Show(Path.Combine(Ui.Folder("a.png:100x50"), "a.png"));
+            var box = Get<ToolStripTextBox>("tstxtZoomRatio");
+
+            box.Text = "0";
+            Ui.Raise(box.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Ui.Raise(Box, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 15, 9, 0));
+            Assert.Equal("Pixel {Zero Zoom Ratio!}", Status("tslImagePixelLocation"));
+
+            box.Text = "2";
+            Ui.Raise(box.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Assert.Equal(new Size(200, 100), Box.ImageRectangle.Size);
         }
 
         [Fact]

@@ -48,8 +48,9 @@ namespace ImageBoxDemo
             keepAspectRatioToolStripMenuItem.Tag = Pririlor.Controls.ImageStretchMode.KeepAspectRatio;
             stretchToViewerToolStripMenuItem.Tag = Pririlor.Controls.ImageStretchMode.StretchToViewerRatio;
 
-            // Mono sizes a tool strip text box by its text, so the box keeps its designed width.
-            tstxtZoomRatio.TextBox.MinimumSize = tstxtZoomRatio.Size;
+            // Mono sizes a tool strip text box by its text, so the box keeps the 50 pixels of
+            // width that Form1.resx gives it.
+            tstxtZoomRatio.TextBox.MinimumSize = new Size(50, 0);
 
             tscbInterpolationMode.Items.AddRange(Enum.GetNames(typeof(System.Drawing.Drawing2D.InterpolationMode)));
             // Invalid is a member of both enums but cannot be assigned as a rendering setting, so
@@ -301,6 +302,9 @@ namespace ImageBoxDemo
                     menuItem.Checked = imageBox1.StretchMode == (Pririlor.Controls.ImageStretchMode)item.Tag;
                 }
             }
+
+            // A new stretch, like a new image, resizes the image without changing the ratio.
+            imageBox1_ZoomRatioChanged(sender, e);
         }
 
         void imageBox1_CompositingQualityChanged(object sender, EventArgs e)
@@ -365,6 +369,8 @@ namespace ImageBoxDemo
             {
                 tslImage.Text = "Image size" + imageBox1.Image.Size.ToString();
             }
+
+            imageBox1_ZoomRatioChanged(sender, e);
         }
 
         void imageBox1_MouseWheel(object sender, MouseEventArgs e)
