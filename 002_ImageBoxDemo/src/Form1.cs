@@ -303,7 +303,8 @@ namespace ImageBoxDemo
                 }
             }
 
-            // A new stretch, like a new image, resizes the image without changing the ratio.
+            // A new stretch, like a new image, can resize the image without raising
+            // ZoomRatioChanged, so the ratio box and the zoomed size are brought up to date here.
             imageBox1_ZoomRatioChanged(sender, e);
         }
 
@@ -370,6 +371,7 @@ namespace ImageBoxDemo
                 tslImage.Text = "Image size" + imageBox1.Image.Size.ToString();
             }
 
+            // See imageBox1_StretchModeChanged.
             imageBox1_ZoomRatioChanged(sender, e);
         }
 
