@@ -24,6 +24,14 @@ namespace ImageBoxDemo.Tests
         void Click(string name) => Get<ToolStripItem>(name).PerformClick();
         string Status(string name) => Get<ToolStripStatusLabel>(name).Text;
 
+        /// <summary>Types text into the zoom-ratio box and presses Enter.</summary>
+        void EnterRatio(string text)
+        {
+            var box = Get<ToolStripTextBox>("tstxtZoomRatio");
+            box.Text = text;
+            Ui.Raise(box.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+        }
+
         void Drop(params string[] files)
         {
             var data = new DataObject(DataFormats.FileDrop, files);
@@ -201,15 +209,12 @@ namespace ImageBoxDemo.Tests
         public void AZeroZoomRatioIsShownAndZoomedBackFrom()
         {
             _Form = Ui.Show(Path.Combine(Ui.Folder("a.png:100x50"), "a.png"));
-            var box = Get<ToolStripTextBox>("tstxtZoomRatio");
 
-            box.Text = "0";
-            Ui.Raise(box.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            EnterRatio("0");
             Ui.Raise(Box, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 15, 9, 0));
             Assert.Equal("Pixel {Zero Zoom Ratio!}", Status("tslImagePixelLocation"));
 
-            box.Text = "2";
-            Ui.Raise(box.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            EnterRatio("2");
             Assert.Equal(new Size(200, 100), Box.ImageRectangle.Size);
         }
 
@@ -256,8 +261,7 @@ namespace ImageBoxDemo.Tests
             _Form = Ui.Show(Path.Combine(Ui.Folder("a.png:100x50"), "a.png"));
             var box = Get<ToolStripTextBox>("tstxtZoomRatio");
 
-            box.Text = "2";
-            Ui.Raise(box.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            EnterRatio("2");
             Assert.Equal(2f, Box.ZoomRatio);
             Assert.Equal(new Size(200, 100), Box.ImageRectangle.Size);
 
@@ -267,8 +271,7 @@ namespace ImageBoxDemo.Tests
             Assert.Equal(0.5f, Box.ZoomRatio);
             Assert.Equal("0.5", box.Text);
 
-            box.Text = "half";
-            Ui.Raise(box.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            EnterRatio("half");
             Assert.Equal("0.5", box.Text);
             Assert.Equal(0.5f, Box.ZoomRatio);
         }
