@@ -69,8 +69,8 @@ namespace ImageBoxDemo.Tests
             Assert.Equal("ImageBox demo - " + path, seen[0]);
             Assert.Equal("Image size{Width=1200, Height=900}", seen[1]);
             // Zoom if larger fits the image to the real viewer, whose height it fills.
-            Assert.Equal("{X=31,Y=0,Width=737,Height=553}", seen[3]);
-            Assert.Equal("{X=0,Y=0,Width=800,Height=553}", seen[4]);
+            Assert.Equal("{X=231,Y=0,Width=737,Height=553}", seen[3]);
+            Assert.Equal("{X=0,Y=0,Width=1200,Height=553}", seen[4]);
             Assert.Equal("Zoomed size {Width=737, Height=553}", seen[2]);
 
             seen = RunProgram();
@@ -119,10 +119,19 @@ namespace ImageBoxDemo.Tests
         [Fact]
         public void Job04_NavigationWalksTheSupportedImagesOfTheFolder()
         {
-            string folder = Ui.Folder("a.png:10x10", "b.jpg:10x10", "c.txt", "d.GIF:10x10");
+            string folder = Ui.Folder("a.png:10x10", "b.jpg:1200x900", "c.txt", "d.GIF:10x10");
             _Form = Ui.Show(Path.Combine(folder, "b.jpg"));
-            Func<string> enabled = () => string.Concat(new[] { "tsbFirst", "tsbPrevious", "tsbNext", "tsbLast" }
-                .Select(n => Get<ToolStripButton>(n).Enabled ? "1" : "0"));
+            var buttons = new[] { "tsbFirst", "tsbPrevious", "tsbNext", "tsbLast" }.Select(n => Get<ToolStripButton>(n)).ToList();
+            Func<string> enabled = () => string.Concat(buttons.Select(b => b.Enabled ? "1" : "0"));
+
+            // Side by side in order on the shown strip, which no other strip covers, so that a
+            // click at each button's place reaches it.
+            var strip = Get<ToolStrip>("tsNavigate");
+            Assert.All(buttons, b => Assert.Equal(ToolStripItemPlacement.Main, b.Placement));
+            for (int i = 1; i < buttons.Count; i++)
+                Assert.True(buttons[i - 1].Bounds.Right <= buttons[i].Bounds.Left, buttons[i].Name + " " + buttons[i].Bounds);
+            Assert.True(buttons[3].Bounds.Right <= strip.Width);
+            Assert.True(Get<ToolStrip>("toolStrip2").Right <= strip.Left);
 
             // The folder's own order: the first of the list, then each next one to the last.
             Click("tsbFirst");
@@ -349,7 +358,16 @@ namespace ImageBoxDemo.Tests
         [Fact]
         public void Job13_StatusBarFollowsTheMouseAndTheViewPort()
         {
-            _Form = Ui.Show(Path.Combine(Ui.Folder("a.png:1600x1200"), "a.png"));
+            _Form = Ui.Show(Path.Combine(Ui.Folder("a.png:1200x900"), "a.png"));
+
+            // At the starting size, with the widest texts the mouse gives over the image, all five
+            // labels are on the strip.
+            Rectangle image = Box.ImageRectangle;
+            Ui.Raise(Box, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, image.Right - 1, image.Bottom - 1, 0));
+            Assert.Equal("Pixel {X=1198,Y=898}", Status("tslImagePixelLocation"));
+            Assert.All(Get<StatusStrip>("statusStrip1").Items.Cast<ToolStripItem>(),
+                label => Assert.Equal(ToolStripItemPlacement.Main, label.Placement));
+
             Click("noZoomToolStripMenuItem");
             Box.ZoomRatio = 2;
 
@@ -358,8 +376,8 @@ namespace ImageBoxDemo.Tests
 
             Assert.Equal("Viewer {X=15,Y=9}", Status("tslViewPortMouseLocation"));
             Assert.Equal("ViewPort {X=700,Y=500}", Status("tslViewPortLocation"));
-            Assert.Equal("Zoomed size {Width=3200, Height=2400}", Status("tslZoomedSize"));
-            Assert.Equal("Image size{Width=1600, Height=1200}", Status("tslImage"));
+            Assert.Equal("Zoomed size {Width=2400, Height=1800}", Status("tslZoomedSize"));
+            Assert.Equal("Image size{Width=1200, Height=900}", Status("tslImage"));
             // (15 + 700 + 1) / 2 and (9 + 500 + 1) / 2: the image is drawn from -700, -500.
             Assert.Equal("Pixel {X=358,Y=255}", Status("tslImagePixelLocation"));
         }
