@@ -150,6 +150,21 @@ namespace ImageBoxDemo.Tests
             Click("tsbFirst");
             Click("tsbLast");
             Assert.Equal(walked[2], Path.GetFileName(_Form.Text));
+
+            // The image left behind is released.
+            Image left = Box.Image;
+            Click("tsbPrevious");
+            Assert.Throws<ArgumentException>(() => left.Width);
+
+            // A path that differs from a file's only in case takes that file's place.
+            Assert.Null(Ui.Dialog(() => Drop(Path.Combine(folder, walked[0].ToUpperInvariant())), shows: false));
+            Assert.Equal("ImageBox demo - " + Path.Combine(folder, walked[0]), _Form.Text);
+            Assert.Equal("0011", enabled());
+
+            // A dropped folder has no place in the list, so there is nothing to step to.
+            Click("tsbNext");
+            Ui.Dialog(() => Drop(folder));
+            Assert.Equal("0000", enabled());
         }
 
         [Fact]
@@ -364,7 +379,7 @@ namespace ImageBoxDemo.Tests
             // labels are on the strip.
             Rectangle image = Box.ImageRectangle;
             Ui.Raise(Box, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, image.Right - 1, image.Bottom - 1, 0));
-            Assert.Equal("Pixel {X=1198,Y=898}", Status("tslImagePixelLocation"));
+            Assert.Equal("Pixel {X=1197,Y=898}", Status("tslImagePixelLocation"));
             Assert.All(Get<StatusStrip>("statusStrip1").Items.Cast<ToolStripItem>(),
                 label => Assert.Equal(ToolStripItemPlacement.Main, label.Placement));
 
@@ -378,8 +393,8 @@ namespace ImageBoxDemo.Tests
             Assert.Equal("ViewPort {X=700,Y=500}", Status("tslViewPortLocation"));
             Assert.Equal("Zoomed size {Width=2400, Height=1800}", Status("tslZoomedSize"));
             Assert.Equal("Image size{Width=1200, Height=900}", Status("tslImage"));
-            // (15 + 700 + 1) / 2 and (9 + 500 + 1) / 2: the image is drawn from -700, -500.
-            Assert.Equal("Pixel {X=358,Y=255}", Status("tslImagePixelLocation"));
+            // (15 + 700) / 2 and (9 + 500) / 2: the image is drawn from -700, -500.
+            Assert.Equal("Pixel {X=357,Y=254}", Status("tslImagePixelLocation"));
         }
     }
 }

@@ -61,9 +61,9 @@ namespace ImageBoxDemo.Tests
 
         /// <summary>
         /// Runs action; the first modal window that opens meanwhile is handed to answer and then
-        /// closed. Returns all the text the window showed.
+        /// closed. Returns all the text the window showed, or null where none was to show.
         /// </summary>
-        public static string Dialog(Action action, Action<Form> answer = null)
+        public static string Dialog(Action action, Action<Form> answer = null, bool shows = true)
         {
             string shown = null;
             var timer = new Timer { Interval = 50 };
@@ -79,7 +79,7 @@ namespace ImageBoxDemo.Tests
             timer.Start();
             action();
             timer.Dispose();
-            Assert.NotNull(shown);
+            if (shows) Assert.NotNull(shown);
             return shown;
         }
 

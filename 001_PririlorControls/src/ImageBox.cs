@@ -195,6 +195,12 @@ namespace Pririlor.Controls
                 {
                     components.Dispose();
                 }
+                //Stop the animation, whose handler would keep this control referenced
+                if (disposing && _ImageToDraw != null &&
+                    ImageAnimator.CanAnimate(_ImageToDraw))
+                {
+                    ImageAnimator.StopAnimate(_ImageToDraw, onAnimate);
+                }
                 base.Dispose(disposing);
             }
 
@@ -825,8 +831,9 @@ namespace Pririlor.Controls
                     //Create a new region.
                     Region _Region = new Region(_ViewPort);
 
-                    //Using the new region
+                    //Using the new region; the graphics keeps its own copy of it
                     pe.Graphics.Clip = _Region;
+                    _Region.Dispose();
 
                     //First try new settings on graphics.
                     //If fails then revert back.

@@ -145,6 +145,7 @@ namespace ImageBoxDemo
         {
             frmAbout f = new frmAbout();
             f.ShowDialog(this);
+            f.Dispose();
         }
 
         private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -333,22 +334,18 @@ namespace ImageBoxDemo
                 Point imagePixelLocation = Point.Empty;
 
                 // Maps the mouse position to an image pixel: subtract the image rectangle's
-                // offset, add half the zoom ratio, then divide by the ratio and truncate. With
-                // ZoomRatio 2 and the image drawn from x=10, a mouse at x=15 gives (5 + 1) / 2 =
-                // 3. Pixel positions are only meaningful when the mouse is inside ImageRectangle;
-                // outside it the result can be negative or past the image size.
+                // offset, then divide by the ratio and truncate. With ZoomRatio 2 and the image
+                // drawn from x=10, a mouse at x=15 gives 5 / 2 = 2. Pixel positions are only
+                // meaningful when the mouse is inside ImageRectangle; outside it the result can be
+                // negative or past the image size.
                 imagePixelLocation.X =
                     (int)(
-                        ((e.X - imageBox1.ImageRectangle.X) +
-                         imageBox1.ZoomRatio / 2
-                         )
+                        (e.X - imageBox1.ImageRectangle.X)
                         / imageBox1.ZoomRatio
                     );
                 imagePixelLocation.Y =
                     (int)(
-                        ((e.Y - imageBox1.ImageRectangle.Y) +
-                         imageBox1.ZoomRatio / 2
-                         )
+                        (e.Y - imageBox1.ImageRectangle.Y)
                         / imageBox1.ZoomRatio);
 
                 tslImagePixelLocation.Text = "Pixel " + imagePixelLocation.ToString();
@@ -417,7 +414,7 @@ namespace ImageBoxDemo
         {
             // The full path is needed because the loop below compares it against the paths
             // returned by Directory.GetFiles, and a relative command-line path would never match.
-            // The comparison is ordinal and case-sensitive.
+            // The comparison ignores case, as Windows paths do, but an exact match wins.
             path = Path.GetFullPath(path);
 
             string folderPath = Path.GetDirectoryName(path);
@@ -441,22 +438,23 @@ namespace ImageBoxDemo
             int pathNewIndex = -1;
             for (int i = 0; i < _Files.Length; i++)
             {
-                if (_Files[i] == path)
+                if (string.Equals(_Files[i], path, StringComparison.OrdinalIgnoreCase))
                 {
                     pathNewIndex = i;
-                    break;
+                    if (_Files[i] == path) break;
                 }
             }
 
-            // When the file is not in the list, it is shown without a folder position.
-            // _CurrentFileIndex is set to -1 after opening, and the navigation buttons keep
-            // whatever enabled state they had before.
+            // When the file is not in the list, such as a dropped folder, it is shown without a
+            // folder position. _CurrentFileIndex is set to -1 after opening, and the navigation
+            // buttons are disabled, as Previous would step to -2.
             if (pathNewIndex < 0 || pathNewIndex >= _Files.Length)
             {
                 //open image
                 OpenImageFile(path);
 
                 _CurrentFileIndex = -1;
+                tsbFirst.Enabled = tsbPrevious.Enabled = tsbNext.Enabled = tsbLast.Enabled = false;
             }
             else
             {
@@ -471,8 +469,8 @@ namespace ImageBoxDemo
             Image newImgage = null;
             try
             {
-                // Image.FromFile keeps the file open while the Image is alive. The previously
-                // shown image is replaced below but is not disposed here.
+                // Image.FromFile keeps the file open while the Image is alive, so the previously
+                // shown image is disposed once it is replaced below.
                 newImgage = Image.FromFile(path);
             }
             catch (FileNotFoundException)
@@ -494,7 +492,9 @@ namespace ImageBoxDemo
 
             }
 
+            Image oldImage = imageBox1.Image;
             imageBox1.Image = newImgage;
+            if (oldImage != null) oldImage.Dispose();
 
             //set form title
             if (newImgage == null)
