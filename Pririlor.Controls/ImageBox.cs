@@ -126,7 +126,7 @@ namespace Pririlor.Controls
             #endregion
 
             #region "Extra"
-                private float _ZoomRatio = 1f;
+                private float _ZoomRatio = c_DEFAULTE_ZOOM_RATIO;
 
             #endregion
             #endregion
@@ -157,16 +157,16 @@ namespace Pririlor.Controls
 
             SetStyle(_Style, true);
 
-            _UseDefaultImageOnNull = true;
+            _UseDefaultImageOnNull = c_DEFAULT_USE_DEFAULT_IMAGE;
 
-            _ZoomMode = ImageZoomMode.ZoomIfLarger;
-            _StretchMode = ImageStretchMode.KeepAspectRatio;
-            _ZoomRatio = 1f;
+            _ZoomMode = c_DEFAULT_ZOOM_MODE;
+            _StretchMode = c_DEFAULT_STRETCH_MODE;
+            _ZoomRatio = c_DEFAULTE_ZOOM_RATIO;
             _ZoomPoint = s_DEFAULT_ZOOM_POINT;
 
-            _ScrollMode = ImageBoxScrollBarMode.Automatic;
-            _InterpolationMode = InterpolationMode.Default;
-            _CompositingQuality = CompositingQuality.Default;
+            _ScrollMode = c_DEFAULT_SCROLL_MODE;
+            _InterpolationMode = c_DEFAULT_INTERPOLATION_MODE;
+            _CompositingQuality = c_DEFAULT_COMPOSITION_QUALITY;
 
             // The view port starts as the whole client area and has no scrollbar space taken out
             // until UpdateViewPortAndScrolls runs.
@@ -243,7 +243,7 @@ namespace Pririlor.Controls
 
         /// <summary>Gets or sets InterpolationMode used to scale image.</summary>
         /// <remarks>Adjusts the way that image is scaled and read.</remarks>
-        [DefaultValue(InterpolationMode.Default)]
+        [DefaultValue(c_DEFAULT_INTERPOLATION_MODE)]
         public InterpolationMode InterpolationMode
         {
             get
@@ -267,7 +267,7 @@ namespace Pririlor.Controls
         /// Gets or sets the CompositingQuality used to draw image.
         /// </summary>
         /// <remarks>Affects the speed vs quality of rendering image.</remarks>
-        [DefaultValue(CompositingQuality.Default)]
+        [DefaultValue(c_DEFAULT_COMPOSITION_QUALITY)]
         public CompositingQuality CompositingQuality
         {
             get
@@ -289,7 +289,7 @@ namespace Pririlor.Controls
 
         /// <summary>Gets or sets wether to show scrollbars.</summary>
         /// <remarks>Great way to control how image displays are used.</remarks>
-        [DefaultValue(ImageBoxScrollBarMode.Automatic)]
+        [DefaultValue(c_DEFAULT_SCROLL_MODE)]
         public ImageBoxScrollBarMode ScrollMode
         {
             get
@@ -328,7 +328,7 @@ namespace Pririlor.Controls
         /// <summary>Gets/sets stretch style used for new images.</summary>
         /// <remarks>Changes the way that image is strectched.</remarks>
         [SettingsBindable(true)]
-        [DefaultValue(ImageStretchMode.KeepAspectRatio)]
+        [DefaultValue(c_DEFAULT_STRETCH_MODE)]
         public ImageStretchMode StretchMode
         {
             get
@@ -349,7 +349,7 @@ namespace Pririlor.Controls
         }
 
         /// <summary>Gets/sets zoom style used for new images.</summary>
-        [DefaultValue(ImageZoomMode.ZoomIfLarger)]
+        [DefaultValue(c_DEFAULT_ZOOM_MODE)]
         [SettingsBindable(true)]
         [Description("Gets/sets zoom style used for new images.")]
         public ImageZoomMode ZoomMode
@@ -372,7 +372,7 @@ namespace Pririlor.Controls
         }
 
         /// <summary>Gets/sets zoom ratio.</summary>
-        [DefaultValue(1F)]
+        [DefaultValue(c_DEFAULTE_ZOOM_RATIO)]
         [Description("Gets/sets zoom ratio.")]
         [SettingsBindable(true)]
         public float ZoomRatio
@@ -534,7 +534,7 @@ namespace Pririlor.Controls
         /// <summary>Gets or sets wether to display a default image if 'Image' property was null.</summary>
         /// <remarks>Makes it convenient to display a default image, or no image if 'Image' property was null.
         /// If false then no image will be drawn on null.</remarks>
-        [DefaultValue(true)]
+        [DefaultValue(c_DEFAULT_USE_DEFAULT_IMAGE)]
         [Description("Gets or sets wether to display a default image if 'Image' property was null.")]
         public bool UseDefaultImageOnNull
         {
