@@ -433,7 +433,7 @@ namespace ImageBoxDemo
             // one of them. Otherwise navigation runs over every file in the folder, including ones
             // that Image.FromFile cannot load.
             if (IsSupportedFormat(path))
-                _Files = _Files.Where((@file) => IsSupportedFormat(@file)).ToArray();
+                _Files = _Files.Where(file => IsSupportedFormat(file)).ToArray();
 
             int pathNewIndex = -1;
             for (int i = 0; i < _Files.Length; i++)

@@ -337,7 +337,7 @@ namespace Pririlor.Controls
             }
             set
             {
-                if ((_StretchMode == value))
+                if (_StretchMode == value)
                     return;
 
                 _StretchMode = value;
@@ -360,7 +360,7 @@ namespace Pririlor.Controls
             }
             set
             {
-                if ((_ZoomMode == value))
+                if (_ZoomMode == value)
                     return;
 
                 _ZoomMode = value;
@@ -554,7 +554,7 @@ namespace Pririlor.Controls
 
         /// <summary>Gets or sets image to be displayed.</summary>
         /// <remarks>Any kind of image supported by GDI+ is accepted.</remarks>
-        [DefaultValue((string)(null))]
+        [DefaultValue(null)]
         [Description("Gets or sets image to be displayed.")]
         [Bindable(true)]
         public Image Image
@@ -578,7 +578,7 @@ namespace Pririlor.Controls
         /// <summary>Get or set the default image to display when the 'Image' property is null.</summary>
         /// <remarks>Makes it easier, and more convenient to add a default image for an image.</remarks>
         [Description("Get or set the default image to display when the 'Image' property is null.")]
-        [DefaultValue((string)(null))]
+        [DefaultValue(null)]
         public Image DefaultImage
         {
             get
@@ -665,7 +665,7 @@ namespace Pririlor.Controls
             // reset to 1 here to match the freshly unzoomed rectangle.
             _ZoomRatio = 1f;
 
-            switch ((_StretchMode))
+            switch (_StretchMode)
             {
                 case ImageStretchMode.KeepAspectRatio:
                     // KeepAspectRatio uses the image's own pixel size. StretchToViewerRatio takes
@@ -734,20 +734,17 @@ namespace Pririlor.Controls
                         _ZoomedSize.Height -= _HScrollBar.Height;
 
                         //Fit zoomed size using new scrollbar size.
-                        _Ratio = (float)(_ZoomedSize.Height - (0)) 
-                            / (_StretchedImageRect.Height - (0));
+                        _Ratio = (float)_ZoomedSize.Height / _StretchedImageRect.Height;
                     }
                     else if (ShouldVScrollVisible(_ZoomedSize, ClientRectangle, _ScrollMode))
                     {
                         _ZoomedSize.Width -= _VScrollBar.Width;
 
-                        _Ratio = (float)(_ZoomedSize.Width - (0)) 
-                            / (_StretchedImageRect.Width - (0));
+                        _Ratio = (float)_ZoomedSize.Width / _StretchedImageRect.Width;
                     }
                     else
                     {
-                        _Ratio = (float)(_ZoomedSize.Width - (0)) 
-                            / (_StretchedImageRect.Width - (0));
+                        _Ratio = (float)_ZoomedSize.Width / _StretchedImageRect.Width;
                     }
 
                     //Then we know the correct ratio.

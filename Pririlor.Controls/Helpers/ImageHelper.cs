@@ -28,8 +28,8 @@ namespace Pririlor.Controls.Helpers
         {
             var size = Size.Empty;
 
-            var heightRatio = (float)image.Height / (float)target.Height;
-            var widthRatio = (float)image.Width / (float)target.Width;
+            var heightRatio = (float)image.Height / target.Height;
+            var widthRatio = (float)image.Width / target.Width;
 
             if ((widthRatio > heightRatio) ^ touchTargetFromOutside)
             {
@@ -64,8 +64,8 @@ namespace Pririlor.Controls.Helpers
         {
             float zoomRatio;
 
-            var heightRatio = (float)size.Height / (float)target.Height;
-            var widthRatio = (float)size.Width / (float)target.Width;
+            var heightRatio = (float)size.Height / target.Height;
+            var widthRatio = (float)size.Width / target.Width;
 
             if ((widthRatio > heightRatio) ^ touchTargetFromOutside)
             {
