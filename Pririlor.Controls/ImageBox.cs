@@ -602,8 +602,6 @@ namespace Pririlor.Controls
 
         #region "Core"
 
-        #region "Only this part"
-
         /// <summary>
         /// Updages the image that will be drawn to current picture.
         /// </summary>
@@ -801,8 +799,6 @@ namespace Pririlor.Controls
 
             Invalidate();
         }
-
-        #endregion
 
             #region "Paint Image"
             /// <summary>
